@@ -44,8 +44,8 @@ namespace WinScrapper
         public int ScrapID, ClientID, UserID;
         public string ScrapKey, ScrapDate, ScrapStatus, Remarks;
         /// <summary>
-        /// Holds the result returned by Bibliographic. The getters below reuse it, so Bibliographic
-        /// replacing it with null affects them too.
+        /// Holds the result returned by Bibliographic. The getters below reuse it for their own
+        /// lookups, so a failed Bibliographic returns null but keeps it.
         /// </summary>
         private csEspace csEspace = new csEspace();
         /// <summary>
@@ -140,7 +140,7 @@ namespace WinScrapper
                 {
                     // A failed US lookup returns null, and the European register is then not
                     // queried at all. Callers must check for null before reading fields.
-                    this.csEspace = null;
+                    return null;
                 }
             }
             else
@@ -151,7 +151,7 @@ namespace WinScrapper
                 {
                     // A failed European lookup also returns null rather than a partly filled
                     // object.
-                    this.csEspace = null;
+                    return null;
                 }
             }
             return this.csEspace;
