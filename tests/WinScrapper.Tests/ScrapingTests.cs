@@ -33,10 +33,6 @@ namespace WinScrapper.Tests
 
     public class ScrapingTests : IClassFixture<StandIn>
     {
-        public ScrapingTests(StandIn standIn)
-        {
-        }
-
         [Fact]
         public void EuropeanNumberFillsAllFields()
         {
