@@ -44,12 +44,7 @@ namespace WinScrapper.Tests
             Assert.Equal("EP20030000001; GB20020000002", csEspace.ctntPriorityNo);
             Assert.Equal("20030601; 20020315", csEspace.ctntPriorityDate);
             Assert.Equal("20020315", csEspace.ctntEarliestPriorityDate);
-        }
-
-        [Fact]
-        public void DescriptionAndClaimsPagesLoseButtonNoticeAndLineBreaks()
-        {
-            csEspace csEspace = new Scraping().Bibliographic("EP1000001");
+            // The button, the EPO notice and the line breaks are cut out of both pages.
             foreach (string strText in new string[] { csEspace.ctntDescription, csEspace.ctntClaims })
             {
                 Assert.DoesNotContain("btnY", strText);
