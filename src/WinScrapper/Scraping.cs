@@ -211,7 +211,7 @@ namespace WinScrapper
                     // Dates take two steps. Convert.ToDateTime parses using the current culture,
                     // for example "3/5/2012" becomes "March, 05 2012". ConvertToDate then turns
                     // that into "2012-03-05".
-                    Value = Convert.ToDateTime(Value).ToString("MMMM, dd yyyy");
+                    Value = Convert.ToDateTime(Value).ToString("MMMM, dd yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     Value = ConvertToDate(Value);
                 }
                 Value = "'" + Value.Trim() + "'";

@@ -259,14 +259,15 @@ namespace WinScrapper
             str = csHtml.getIntermediateString(str, "<table>", "</table>");
 
             // When the abstract shows the loading image, it is swapped for the drawing image link
-            // taken from the page, so the abstract points to a real image.
+            // taken from the page, so the abstract points to a real image; without that link the
+            // loading image stays.
             if (str.IndexOf(url) > -1)
 
             {
 
                 astr = csHtml.getIntermediateString(abstractContent, "http://v3.espacenet.com/espacenetImage.jpg", "FT=D");
 
-                abstractContent = str.Replace(url, astr);
+                abstractContent = astr.Equals(abstractContent) ? str : str.Replace(url, astr);
 
             }
 

@@ -122,5 +122,16 @@ namespace WinScrapper.Tests
             Assert.Equal("12/345678", csHTML.cApplicationNo);
             Assert.Equal("White; Eve", csHTML.cExaminer);
         }
+
+        [Fact]
+        public void AbstractLoaderImageIsSwappedOnlyForAFoundDrawingLink()
+        {
+            string strAbstract = "<table><tr><td><img src=\"/images/ajax-loader.gif\"> A ladder.</td></tr></table>";
+            string strPage = "<td width=\"100%\" class=\"tab_inner\">" + strAbstract + "</td>";
+            csHTMLHandling csHTML = new csHTMLHandling();
+            Assert.Equal(strAbstract, csHTML.getAbstract(strPage));
+            Assert.Equal(strAbstract.Replace("/images/ajax-loader.gif", "http://v3.espacenet.com/espacenetImage.jpg?PN=EP1&FT=D"),
+                csHTML.getAbstract(strPage + "<a href=\"http://v3.espacenet.com/espacenetImage.jpg?PN=EP1&FT=D\">"));
+        }
     }
 }

@@ -36,8 +36,8 @@ namespace RefPicker.Properties {
             "}[a-z.,]+([ -])?)+(and )?([A-Z]{1}[a-z.,]+)?)( et al.)?([,]))+?)((?:\\W+\\w+){" +
             "1,25}?\\W+)([0-9]{1,6}([ ,])+([0-9 \\(\\)-;]{1,20})))\\))|((((([A-Z]{1}[a-z.," +
             "]+([ -])?)+(and )?([A-Z]{1}[a-z.,]+)?)( et al.)+([,]))+?)((?:\\W+\\w+){1,4}))" +
-            "|(( )+(\\()([^\\)]+)([a-zA-Z .,]+)([0-9 .,])+(\\)))|[][\\d]{1}[\\d]{2}[\\d]{3}" +
-            "[\\d]{4}[\\d]{5}[\\d]{6}[\\d]{7}[]")]
+            "|(( )+(\\()([^\\)]+)([a-zA-Z .,]+)([0-9 .,])+(\\)))|\\[\\][\\d]{1}[\\d]{2}[\\d]{3}" +
+            "[\\d]{4}[\\d]{5}[\\d]{6}[\\d]{7}\\[\\]")]
         public string RegexJournalReferences {
             get {
                 return ((string)(this["RegexJournalReferences"]));
@@ -86,7 +86,7 @@ namespace RefPicker.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("([\\( ][A-Z][\\w\\W]{1,100})([et al][;\\.])(([\\w\\W]{1,680})([\\d]{1,4};)([" +
+        [global::System.Configuration.DefaultSettingValueAttribute("([\\( ][A-Z][\\w\\W]{1,100})(et al[;\\.])(([\\w\\W]{1,680})([\\d]{1,4};)([" +
             "\\w\\W]{1,100})(([\\d]{1,4})([ -][\\d]{1,4}[;\\.])))|([A-Z][\\w\\W]{1,100})(et a" +
             "l[;\\.,])(([\\w\\W]{1,100})(([\\d]{1,4}[-]([\\d]{1,4}))))")]
         public string RegexJournalReferencesPart4 {
@@ -127,7 +127,7 @@ namespace RefPicker.Properties {
         
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("\\b[A-Za-z]{1,10}?([\\( ][A-Z][\\w\\W]{1,100})([et al][;\\.])(([\\w\\W]{1,690})([" +
+        [global::System.Configuration.DefaultSettingValueAttribute("\\b[A-Za-z]{1,10}?([\\( ][A-Z][\\w\\W]{1,100})(et al[;\\.])(([\\w\\W]{1,690})([" +
             "\\d]{1,4};)([\\w\\W]{1,100})(([\\d]{1,4})([ -][\\d]{1,4}[;\\.])))")]
         public string RegexMatches_pattern6 {
             get {
