@@ -164,8 +164,7 @@ namespace WinScrapper
         {
             if (this.csEspace.getEspaceDetails(Number).ToUpper() == "SUCCESS")
             {
-                string Title = this.csEspace.ctntTitle;
-                return Title;
+                return this.csEspace.ctntTitle;
             }
             return "";
         }
@@ -173,8 +172,7 @@ namespace WinScrapper
         {
             if (this.csEspace.getEspaceDetails(Number).ToUpper() == "SUCCESS")
             {
-                string Abstract = this.csEspace.ctntAbstract;
-                return Abstract;
+                return this.csEspace.ctntAbstract;
             }
             return "";
         }
@@ -182,8 +180,7 @@ namespace WinScrapper
         {
             if (this.csEspace.getEspaceDetails(Number).ToUpper() == "SUCCESS")
             {
-                string Description = this.csEspace.ctntDescription;
-                return Description;
+                return this.csEspace.ctntDescription;
             }
             return "";
         }
@@ -191,8 +188,7 @@ namespace WinScrapper
         {
             if (this.csEspace.getEspaceDetails(Number).ToUpper() == "SUCCESS")
             {
-                string Claims = this.csEspace.ctntClaims;
-                return Claims;
+                return this.csEspace.ctntClaims;
             }
             return "";
         }
