@@ -598,13 +598,7 @@ namespace WinScrapper
             cClaims = csHtml.getIntermediateString(biblioContent, "<CENTER><B><I>Claims</B></I></CENTER> <HR>", ".<HR>");
 
             // When claims are found, the slice is kept as it is, with its markers and HTML tags.
-            if (!cClaims.Equals(biblioContent))
-
-            {
-
-            }
-
-            else
+            if (cClaims.Equals(biblioContent))
 
                 cClaims = "";
 
@@ -919,13 +913,7 @@ namespace WinScrapper
 
             cClaims = csHtml.getIntermediateString(biblioContent, "<CENTER><B><I>Claims</B></I></CENTER>", ".\n<HR>\n");
 
-            if (!cClaims.Equals(biblioContent))
-
-            {
-
-            }
-
-            else
+            if (cClaims.Equals(biblioContent))
 
                 cClaims = "";
 
